@@ -1,0 +1,12 @@
+namespace GooglePlayGames.BasicApi.Nearby
+{
+    /// <summary>
+    /// Success is 0 as the first implicit member, so it is the default value.
+    /// </summary>
+    public enum InitializationStatus
+    {
+        Success,
+        VersionUpdateRequired,
+        InternalError,
+    }
+}
