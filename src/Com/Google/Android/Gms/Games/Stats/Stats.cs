@@ -9,6 +9,6 @@ namespace Com.Google.Android.Gms.Games.Stats
         /// <summary>
         /// Returns a pending player-stats result for the given client and reload flag.
         /// </summary>
-        PendingResult<Com.Google.Android.Gms.Games.Stats.Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
+        PendingResult<Com.Google.Android.Gms.Games.Stats.Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
     }
 }
