@@ -60,7 +60,6 @@ namespace UnityEngine
             Triggers();
             foreach (MonoBehaviour script in Active<MonoBehaviour>().Where(s => s.started))
                 Call(script, "LateUpdate");
-            Input.touches = new Touch[0];
             if (requested is int index)
             {
                 requested = null;
