@@ -38,10 +38,12 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default;
+            if (ray.direction.y == 0)
+                return false;
             float nearest = float.PositiveInfinity;
             foreach (GameObject ground in Engine.objects)
             {
-                if (!ground.activeSelf || (layerMask & 1 << ground.layer) == 0 || ray.direction.y == 0)
+                if (!ground.activeSelf || (layerMask & 1 << ground.layer) == 0)
                     continue;
                 float distance = (ground.transform.position.y - ray.origin.y) / ray.direction.y;
                 if (distance >= 0 && distance <= maxDistance && distance < nearest)

@@ -125,12 +125,16 @@ namespace UnityEngine
                         touching.Remove((a, b));
                     else if (touching.Add((a, b)))
                     {
-                        foreach (MonoBehaviour script in a.components.OfType<MonoBehaviour>().ToList())
-                            Call(script, "OnTriggerEnter", b.GetComponent<Collider>());
-                        foreach (MonoBehaviour script in b.components.OfType<MonoBehaviour>().ToList())
-                            Call(script, "OnTriggerEnter", a.GetComponent<Collider>());
+                        Enter(a, b);
+                        Enter(b, a);
                     }
                 }
+        }
+
+        static void Enter(GameObject body, GameObject other)
+        {
+            foreach (MonoBehaviour script in body.components.OfType<MonoBehaviour>().ToList())
+                Call(script, "OnTriggerEnter", other.GetComponent<Collider>());
         }
     }
 }
