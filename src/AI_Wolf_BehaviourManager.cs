@@ -139,9 +139,9 @@ public class AI_Wolf_BehaviourManager : MonoBehaviour  //A class for wolves
         if (other.gameObject.tag == "Player") // If the player runs into a wolf, the position of the wolf is returned to the initial position and one life is lost.
         {
             Debug.Log("Hitplayer");
-            // The wolf is teleported rather than moved by the agent, and roam is set so the patrol
-            // resumes from there.
-            this.transform.position = startPoint.position;
+            // The agent warps the wolf to its start point, and roam is set so the patrol resumes
+            // from there.
+            agent.Warp(startPoint.position);
             // While the pumpkin power-up is active a hit only resets the wolf and costs no life.
             if (tcp.m_pumpkin == false)
             {

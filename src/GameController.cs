@@ -104,7 +104,7 @@ public class GameController : MonoBehaviour // Let's me manage all the items in 
                 sugar.position = new Vector3(9999, 0, 0);
                 timer = 0;
             }
-            else if (Player.transform.position == sugar.position)
+            else if (Mathf.Abs(Player.transform.position.x - sugar.position.x) <= 1 && Mathf.Abs(Player.transform.position.z - sugar.position.z) <= 1)
             {
                 sugar.position = new Vector3(9999, 0, 0);
                 timer = 0;
@@ -119,7 +119,7 @@ public class GameController : MonoBehaviour // Let's me manage all the items in 
                 spsugar.position = new Vector3(9999, 0, 0);
                 timer = 0;
             }
-            else if (Player.transform.position == spsugar.position)
+            else if (Mathf.Abs(Player.transform.position.x - spsugar.position.x) <= 1 && Mathf.Abs(Player.transform.position.z - spsugar.position.z) <= 1)
             {
                 spsugar.position = new Vector3(9999, 0, 0);
                 timer = 0;

@@ -80,6 +80,13 @@ public class GameTests
         Assert.Equal(9999, Game.Find("sugar").transform.position.x);
         Assert.Equal(4, Game.Controller.N_sugar);
         Assert.Equal(2, Game.Controller.N_spsugar);
+
+        // Nor does a tap on an open panel.
+        Game.Tap(200, 150);
+        Game.Tap(320, 1820);
+        Game.Tap(540, 960);
+        Assert.Equal(9999, Game.Find("sugar").transform.position.x);
+        Assert.Equal(4, Game.Controller.N_sugar);
     }
 
     [Fact]
@@ -95,7 +102,7 @@ public class GameTests
     }
 
     [Fact]
-    public void PumpkinShowsItsMarkerForFiveSeconds()
+    public void PumpkinShowsItsMarkerForFiveSecondsEachTime()
     {
         Game.Play(1);
         Game.Tap(880, 150);
@@ -105,6 +112,8 @@ public class GameTests
         Assert.True(Game.Find("pumpkinHend").activeSelf);
         Game.Wait(0.2f);
         Assert.False(Game.Find("pumpkinHend").activeSelf);
+        Game.Tap(880, 150);
+        Assert.True(Game.Find("pumpkinHend").activeSelf);
     }
 
     [Fact]
@@ -115,14 +124,15 @@ public class GameTests
         Game.Wait(1);
         Assert.Equal(5, Game.Companion.position.x, 0.01);
         Game.Wait(2.5f);
-        Assert.Equal(new Vector3(15, 0, 0), Game.Companion.position);
+        float x = Game.Companion.position.x;
+        Assert.InRange(x, 14, 15);
         Assert.Equal(9999, Game.Find("sugar").transform.position.x);
         Game.Tap(540, 150);
         Game.Tap(440, 960);
         Game.Wait(0.5f);
-        Assert.Equal(10, Game.Companion.position.x, 0.01);
+        Assert.Equal(x - 5, Game.Companion.position.x, 0.01);
         Game.Wait(1);
-        Assert.Equal(new Vector3(5, 0, 0), Game.Companion.position);
+        Assert.InRange(Game.Companion.position.x, x - 10, x - 9);
         Assert.Equal(9999, Game.Find("spsugar").transform.position.x);
     }
 

@@ -107,5 +107,11 @@ namespace UnityEngine.AI
         internal Vector3? destination;
 
         public void SetDestination(Vector3 target) => destination = target;
+
+        public bool Warp(Vector3 newPosition)
+        {
+            transform.position = newPosition;
+            return true;
+        }
     }
 }
