@@ -51,7 +51,7 @@ public static class Scenes
 
     static void LevelSelect()
     {
-        TouchControllerLevelselect select = Make("LevelSelect", 0, 0, 0).AddComponent<TouchControllerLevelselect>();
+        TouchControllerLevelSelect select = Make("LevelSelect", 0, 0, 0).AddComponent<TouchControllerLevelSelect>();
         select.btn_level1 = Make("btn_level1", 540, 1400, 0);
         select.btn_level2 = Make("btn_level2", 540, 960, 0);
         select.btn_level3 = Make("btn_level3", 540, 520, 0);

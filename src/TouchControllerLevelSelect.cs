@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class TouchControllerLevelselect : MonoBehaviour {
+public class TouchControllerLevelSelect : MonoBehaviour {
 		private Vector2 m_startTouchPoint;
 		public GameObject btn_level1;
 		public GameObject btn_level2;
